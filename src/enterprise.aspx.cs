@@ -1,0 +1,40 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+public partial class enterprise : System.Web.UI.Page
+{
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        
+
+    }
+
+    protected void btnSubmit_Click(object sender, EventArgs e)
+    {
+        BAL.clsPartner objPartner = new BAL.clsPartner();
+
+        objPartner.PartnerTypeId = 2;
+        objPartner.PartnerName = Convert.ToString(txtPartner.Text);
+        objPartner.LogoPath = "";
+        objPartner.PointOfContact = Convert.ToString(txtContact.Text);
+        objPartner.Email = Convert.ToString(txtEmail.Text);
+        objPartner.Phone = Convert.ToString(txtPhone.Text);
+        objPartner.Location = Convert.ToString(txtLocation.Text);
+        objPartner.CreatedBy = 0;
+
+        objPartner.Add(objPartner);
+
+        txtPartner.Text = "";
+        txtContact.Text = "";
+        txtEmail.Text = "";
+        txtPhone.Text = "";
+        txtLocation.Text = "";
+
+        ScriptManager.RegisterStartupScript(this, this.GetType(), "ServerControlScript", "<script>$('#mdlSuccess').modal('show');  </script>", false);
+    }
+}
