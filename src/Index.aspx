@@ -1,0 +1,1 @@
+<%@ Page Title="Home" Language="C#" CodeFile="Index.aspx.cs" Inherits="Index" %>

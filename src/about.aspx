@@ -1,0 +1,1 @@
+<%@ Page Title="About" Language="C#" CodeFile="about.aspx.cs" Inherits="about" %>

@@ -1,0 +1,1 @@
+<%@ Page Title="Benefits" Language="C#" CodeFile="benefits.aspx.cs" Inherits="benefits" %>

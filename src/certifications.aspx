@@ -1,0 +1,1 @@
+<%@ Page Title="Certifications" Language="C#" CodeFile="certifications.aspx.cs" Inherits="certifications" %>

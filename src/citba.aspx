@@ -1,0 +1,1 @@
+<%@ Page Title="CITBA" Language="C#" CodeFile="citba.aspx.cs" Inherits="citba" %>

@@ -1,0 +1,1 @@
+<%@ Page Title="CITBAP" Language="C#" CodeFile="citbap.aspx.cs" Inherits="citbap" %>

@@ -1,0 +1,1 @@
+<%@ Page Title="CITPO" Language="C#" CodeFile="citpo.aspx.cs" Inherits="citpo" %>

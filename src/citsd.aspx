@@ -1,0 +1,1 @@
+<%@ Page Title="CITSD" Language="C#" CodeFile="citsd.aspx.cs" Inherits="citsd" %>

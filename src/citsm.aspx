@@ -1,0 +1,1 @@
+<%@ Page Title="CITSM" Language="C#" CodeFile="citsm.aspx.cs" Inherits="citsm" %>

@@ -1,0 +1,1 @@
+<%@ Page Title="Contact" Language="C#" CodeFile="contact.aspx.cs" Inherits="contact" %>

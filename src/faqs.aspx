@@ -1,0 +1,1 @@
+<%@ Page Title="FAQs" Language="C#" CodeFile="faqs.aspx.cs" Inherits="faqs" %>

@@ -1,0 +1,1 @@
+<%@ Page Title="Login" Language="C#" CodeFile="login.aspx.cs" Inherits="login" %>

@@ -1,0 +1,1 @@
+<%@ Page Title="Partners" Language="C#" CodeFile="partners.aspx.cs" Inherits="partners" %>

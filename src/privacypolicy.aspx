@@ -1,0 +1,1 @@
+<%@ Page Title="Privacy Policy" Language="C#" CodeFile="privacypolicy.aspx.cs" Inherits="privacypolicy" %>

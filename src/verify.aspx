@@ -1,0 +1,1 @@
+<%@ Page Title="Verify" Language="C#" CodeFile="verify.aspx.cs" Inherits="verify" %>

@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using System.Xml.Linq;
+using MySqlConnector;
+using Xunit;
+
+// Tests through the site that start.sh serves on http://127.0.0.1:8080/, reading back what it stored in MariaDB.
+public class SiteTests
+{
+    static readonly HttpClient Http = new HttpClient { BaseAddress = new Uri("http://127.0.0.1:8080/"), Timeout = TimeSpan.FromMinutes(3) };
+    static readonly string Site = Path.Combine(AppContext.BaseDirectory, "../../../../src/");
+
+    static string Read(Task<HttpResponseMessage> request)
+    {
+        string html = request.Result.Content.ReadAsStringAsync().Result;
+        Assert.True(request.Result.IsSuccessStatusCode, html);
+        return html;
+    }
+
+    static string Get(string page) => Read(Http.GetAsync(page));
+
+    // Posts the page's form as a browser does: its hidden fields, the fields and files given by control id, and the submit button.
+    // Checks that the page opens the success dialog and gives back every text box empty.
+    static void Submit(string page, Dictionary<string, string> fields, Dictionary<string, byte[]> files = null)
+    {
+        string html = Get(page);
+        string Name(string id) => Regex.Match(html, "name=\"([^\"]*\\$" + id + ")\"").Groups[1].Value;
+        var form = new MultipartFormDataContent();
+        foreach (Match hidden in Regex.Matches(html, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+            form.Add(new StringContent(WebUtility.HtmlDecode(hidden.Groups[2].Value)), hidden.Groups[1].Value);
+        foreach (var field in fields.Append(new("btnSubmit", "Submit")))
+            form.Add(new StringContent(field.Value), Name(field.Key));
+        foreach (var file in files ?? new())
+            form.Add(new ByteArrayContent(file.Value), Name(file.Key), file.Key + (file.Key == "flUpload" ? ".png" : ".pdf"));
+        string result = Read(Http.PostAsync(page, form));
+        Assert.Contains("$('#mdlSuccess').modal('show');", result);
+        Assert.DoesNotMatch("<input type=\"text\"[^>]* value=\"[^\"]", result);
+    }
+
+    // The stored row's columns after its id, in the schema's order.
+    static object[] Row(string table, string email)
+    {
+        string connection = XDocument.Load(Site + "Web.config").Descendants("add").First().Attribute("connectionString").Value;
+        using var con = new MySqlConnection(connection);
+        con.Open();
+        using var cmd = new MySqlCommand("SELECT * FROM " + table + " WHERE Email = @email", con);
+        cmd.Parameters.AddWithValue("@email", email);
+        using var reader = cmd.ExecuteReader();
+        Assert.True(reader.Read(), "no " + table + " row for " + email);
+        return Enumerable.Range(1, reader.FieldCount - 1).Select(reader.GetValue).ToArray();
+    }
+
+    static string NewEmail() => Guid.NewGuid().ToString("N") + "@example.org";
+
+    [Fact]
+    public void InformationPages_ShowTheirHeading_AndHomeLinksToEach()
+    {
+        string home = Get("");
+        foreach (string page in new[] { "Index", "about", "benefits", "bok", "certifications", "citba", "citbap", "citpo", "citsd", "citsm",
+            "contact", "faqs", "login", "partners", "privacypolicy", "termsofservice", "verify" })
+        {
+            string title = Regex.Match(home, "href=\"" + page + ".aspx\">([^<]+)<").Groups[1].Value;
+            Assert.NotEmpty(title);
+            Assert.Contains("<h1>" + title + "</h1>", Get(page + ".aspx"));
+        }
+    }
+}
