@@ -70,4 +70,24 @@ public class SiteTests
             Assert.Contains("<h1>" + title + "</h1>", Get(page + ".aspx"));
         }
     }
+
+    [Theory]
+    [InlineData("trainer.aspx", 1)]
+    [InlineData("enterprise.aspx", 2)]
+    [InlineData("independent.aspx", 3)]
+    public void PartnerPages_StoreThePartnerWithTheirType(string page, int type)
+    {
+        string email = NewEmail();
+        Submit(page, new() { ["txtPartner"] = "Acme", ["txtContact"] = "Ann Lee", ["txtEmail"] = email, ["txtPhone"] = "555-0101", ["txtLocation"] = "Pune" });
+        Assert.Equal(new object[] { type, "Acme", "", "Ann Lee", email, "555-0101", "Pune", 0 }, Row("Partner", email));
+    }
+
+    [Fact]
+    public void Endorsor_StoresTheChosenType_WithMiddleNameLeftEmpty()
+    {
+        string email = NewEmail();
+        Submit("endorsor.aspx", new() { ["ddlEndorsorType"] = "2", ["txtFirstName"] = "Ravi", ["txtMiddleName"] = "", ["txtLastName"] = "Shah",
+            ["txtEmail"] = email, ["txtPhone"] = "555-0102", ["txtLocation"] = "Delhi", ["txtSpecialization"] = "Cloud" });
+        Assert.Equal(new object[] { 2, "Ravi", "", "Shah", email, "555-0102", "Delhi", "Cloud", 0 }, Row("Endorsor", email));
+    }
 }
