@@ -90,4 +90,43 @@ public class SiteTests
             ["txtEmail"] = email, ["txtPhone"] = "555-0102", ["txtLocation"] = "Delhi", ["txtSpecialization"] = "Cloud" });
         Assert.Equal(new object[] { 2, "Ravi", "", "Shah", email, "555-0102", "Delhi", "Cloud", 0 }, Row("Endorsor", email));
     }
+
+    // Submits a learner and checks the stored row but for its birth date, join date and file paths, which it returns.
+    static object[] SubmitLearner(string day, string month, string year, Dictionary<string, byte[]> files = null)
+    {
+        string email = NewEmail();
+        Submit("learner.aspx", new() { ["txtFirstName"] = "Mia", ["txtMiddleName"] = "J", ["txtLastName"] = "Wong", ["txtEmail"] = email,
+            ["txtPhone"] = "555-0103", ["txtQualification"] = "BSc", ["txtExperience"] = "3 years", ["txtEmployer"] = "Initech",
+            ["txtGeography"] = "Asia", ["ddlDay"] = day, ["ddlMonth"] = month, ["ddlYear"] = year }, files);
+        object[] row = Row("Learner", email);
+        Assert.Equal(new object[] { "Mia", "J", "Wong", email, "555-0103", "BSc", "3 years", "Initech" }, row[..8]);
+        Assert.Equal(new object[] { "Asia", 0, 0 }, new[] { row[10], row[13], row[14] });
+        Assert.InRange((DateTime)row[9], DateTime.UtcNow.AddMinutes(-5), DateTime.UtcNow.AddMinutes(1));
+        return new[] { row[8], row[11], row[12] };
+    }
+
+    [Fact]
+    public void Learner_WithBirthDateAndFiles_StoresTheDateAndSavesBothFiles()
+    {
+        byte[] photo = { 137, 80, 78, 71, 1, 2, 3 }, proof = { 37, 80, 68, 70, 4, 5 };
+        object[] stored = SubmitLearner("29", "2", "2000", new() { ["flUpload"] = photo, ["flProofUpload"] = proof });
+        Assert.Equal(new DateTime(2000, 2, 29), stored[0]);
+        Assert.Matches(@"^Uploads/Images/\w+\.png$", (string)stored[1]);
+        Assert.Matches(@"^Uploads/Docs/\w+\.pdf$", (string)stored[2]);
+        Assert.Equal(photo, File.ReadAllBytes(Site + stored[1]));
+        Assert.Equal(proof, File.ReadAllBytes(Site + stored[2]));
+    }
+
+    [Fact]
+    public void Learner_WithoutYearOrFiles_StoresNoDateAndNoPaths()
+    {
+        Assert.Equal(new object[] { DBNull.Value, DBNull.Value, DBNull.Value }, SubmitLearner("5", "6", ""));
+    }
+
+    [Fact]
+    public void Learner_YearListRunsFrom1910To18YearsAgo()
+    {
+        var years = Regex.Matches(Regex.Match(Get("learner.aspx"), "ddlYear\"[^>]*>(.*?)</select>", RegexOptions.Singleline).Value, "value=\"(\\d*)\"").Select(m => m.Groups[1].Value);
+        Assert.Equal(new[] { "" }.Concat(Enumerable.Range(1910, DateTime.Now.Year - 18 - 1909).Select(y => y.ToString())), years);
+    }
 }
