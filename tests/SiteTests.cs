@@ -26,7 +26,7 @@ public class SiteTests
     static string Get(string page) => Read(Http.GetAsync(page));
 
     // Posts the page's form as a browser does: its hidden fields, the fields and files given by control id, and the submit button.
-    // Checks that the page opens the success dialog and gives back every text box empty.
+    // Checks that the page opens the success dialog (written before the script that opens it) and gives back every text box empty.
     static void Submit(string page, Dictionary<string, string> fields, Dictionary<string, byte[]> files = null)
     {
         string html = Get(page);
@@ -39,7 +39,8 @@ public class SiteTests
         foreach (var file in files ?? new())
             form.Add(new ByteArrayContent(file.Value), Name(file.Key), file.Key + (file.Key == "flUpload" ? ".png" : ".pdf"));
         string result = Read(Http.PostAsync(page, form));
-        Assert.Contains("$('#mdlSuccess').modal('show');", result);
+        int dialog = result.IndexOf("id=\"mdlSuccess\""), script = result.IndexOf("$('#mdlSuccess').modal('show');");
+        Assert.InRange(dialog, 0, script);
         Assert.DoesNotMatch("<input type=\"text\"[^>]* value=\"[^\"]", result);
     }
 
