@@ -49,8 +49,11 @@ public partial class learner : System.Web.UI.Page
             int iMonth = Convert.ToInt16(ddlMonth.SelectedValue);
             int iYear = Convert.ToInt16(ddlYear.SelectedValue);
 
-            DateTime dBOD = new DateTime(iYear, iMonth, iDay);
-            objLearner.DateOfBirth = dBOD;
+            if(iDay <= DateTime.DaysInMonth(iYear, iMonth))
+            {
+                DateTime dBOD = new DateTime(iYear, iMonth, iDay);
+                objLearner.DateOfBirth = dBOD;
+            }
         }
 
         

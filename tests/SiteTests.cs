@@ -25,7 +25,7 @@ public class SiteTests
 
     static string Get(string page) => Read(Http.GetAsync(page));
 
-    // Posts the page's form as a browser does: its hidden fields, the fields and files given by control id, and the submit button.
+    // Posts the page's form as a browser does: its hidden fields, the fields given by control id, the files by control id and extension, and the submit button.
     // Checks that the page opens the success dialog (written before the script that opens it) and gives back every text box empty.
     static void Submit(string page, Dictionary<string, string> fields, Dictionary<string, byte[]> files = null)
     {
@@ -37,7 +37,7 @@ public class SiteTests
         foreach (var field in fields.Append(new("btnSubmit", "Submit")))
             form.Add(new StringContent(field.Value), Name(field.Key));
         foreach (var file in files ?? new())
-            form.Add(new ByteArrayContent(file.Value), Name(file.Key), file.Key + (file.Key == "flUpload" ? ".png" : ".pdf"));
+            form.Add(new ByteArrayContent(file.Value), Name(file.Key.Split('.')[0]), file.Key);
         string result = Read(Http.PostAsync(page, form));
         int dialog = result.IndexOf("id=\"mdlSuccess\""), script = result.IndexOf("$('#mdlSuccess').modal('show');");
         Assert.InRange(dialog, 0, script);
@@ -110,7 +110,7 @@ public class SiteTests
     public void Learner_WithBirthDateAndFiles_StoresTheDateAndSavesBothFiles()
     {
         byte[] photo = { 137, 80, 78, 71, 1, 2, 3 }, proof = { 37, 80, 68, 70, 4, 5 };
-        object[] stored = SubmitLearner("29", "2", "2000", new() { ["flUpload"] = photo, ["flProofUpload"] = proof });
+        object[] stored = SubmitLearner("29", "2", "2000", new() { ["flUpload.PNG"] = photo, ["flProofUpload.pdf"] = proof });
         Assert.Equal(new DateTime(2000, 2, 29), stored[0]);
         Assert.Matches(@"^Uploads/Images/\w+\.png$", (string)stored[1]);
         Assert.Matches(@"^Uploads/Docs/\w+\.pdf$", (string)stored[2]);
@@ -122,6 +122,14 @@ public class SiteTests
     public void Learner_WithoutYearOrFiles_StoresNoDateAndNoPaths()
     {
         Assert.Equal(new object[] { DBNull.Value, DBNull.Value, DBNull.Value }, SubmitLearner("5", "6", ""));
+    }
+
+    [Fact]
+    public void Learner_WithADayPastTheMonthsEnd_StoresNoDate_AndAPageFileLosesItsExtension()
+    {
+        object[] stored = SubmitLearner("31", "4", "2001", new() { ["flProofUpload.aspx"] = new byte[] { 60, 37 } });
+        Assert.Equal(DBNull.Value, stored[0]);
+        Assert.Matches(@"^Uploads/Docs/\w+$", (string)stored[2]);
     }
 
     [Fact]
