@@ -18,13 +18,13 @@ public partial class endorsor : System.Web.UI.Page
         BAL.clsEndorsor objEndorsor = new BAL.clsEndorsor();
 
         objEndorsor.EndorsorTypeId = Convert.ToInt16(ddlEndorsorType.SelectedValue);
-        objEndorsor.FirstName = Convert.ToString(txtFirstName.Text);
-        objEndorsor.MiddleName = Convert.ToString(txtMiddleName.Text);
-        objEndorsor.LastName = Convert.ToString(txtLastName.Text);
-        objEndorsor.Email = Convert.ToString(txtEmail.Text);
-        objEndorsor.Phone = Convert.ToString(txtPhone.Text);
-        objEndorsor.Location = Convert.ToString(txtLocation.Text);
-        objEndorsor.Specialization = Convert.ToString(txtSpecialization.Text);
+        objEndorsor.FirstName = txtFirstName.Text;
+        objEndorsor.MiddleName = txtMiddleName.Text;
+        objEndorsor.LastName = txtLastName.Text;
+        objEndorsor.Email = txtEmail.Text;
+        objEndorsor.Phone = txtPhone.Text;
+        objEndorsor.Location = txtLocation.Text;
+        objEndorsor.Specialization = txtSpecialization.Text;
         objEndorsor.CreatedBy = 0;
 
         objEndorsor.Add(objEndorsor);

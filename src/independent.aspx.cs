@@ -18,12 +18,12 @@ public partial class independent : System.Web.UI.Page
         BAL.clsPartner objPartner = new BAL.clsPartner();
 
         objPartner.PartnerTypeId = 3;
-        objPartner.PartnerName = Convert.ToString(txtPartner.Text);
+        objPartner.PartnerName = txtPartner.Text;
         objPartner.LogoPath = "";
-        objPartner.PointOfContact = Convert.ToString(txtContact.Text);
-        objPartner.Email = Convert.ToString(txtEmail.Text);
-        objPartner.Phone = Convert.ToString(txtPhone.Text);
-        objPartner.Location = Convert.ToString(txtLocation.Text);
+        objPartner.PointOfContact = txtContact.Text;
+        objPartner.Email = txtEmail.Text;
+        objPartner.Phone = txtPhone.Text;
+        objPartner.Location = txtLocation.Text;
         objPartner.CreatedBy = 0;
 
         objPartner.Add(objPartner);
