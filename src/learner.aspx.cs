@@ -51,8 +51,7 @@ public partial class learner : System.Web.UI.Page
 
             if(iDay <= DateTime.DaysInMonth(iYear, iMonth))
             {
-                DateTime dBOD = new DateTime(iYear, iMonth, iDay);
-                objLearner.DateOfBirth = dBOD;
+                objLearner.DateOfBirth = new DateTime(iYear, iMonth, iDay);
             }
         }
 
